@@ -85,6 +85,7 @@ namespace Xilium.CefGlue.Demo {
 
                 bk.NetAddr = Guid.NewGuid().ToString();
                 mBookmark.Add(bk);
+                CurrentNode.Tag = bk.ID;
                 return;
             } else {//修改
                 if (string.IsNullOrEmpty(e.Label)) {

@@ -233,7 +233,7 @@ namespace Xilium.CefGlue.Demo
 
         private void OpenToUser()
         {
-            string filepath = GlobalConfig.GetFullPath(System.Windows.Forms.Application.StartupPath, "UserPage.html");
+            string filepath = MyCommon.GetFullPath(System.Windows.Forms.Application.StartupPath, "UserPage.html");
             MainViewImpl.Instance.NewTab("http://m.browser.example/index.html");
         }
 
@@ -696,6 +696,7 @@ namespace Xilium.CefGlue.Demo
             miFind.HotForeColor = Color.FromArgb(66, 142, 255);
             miFind.Name = "miFind";
             miFind.Text = "    搜索当前网页     .";
+            miFind.Click += new EventHandler(miFind_Click);
             // 
             // miSound
             // 
@@ -711,6 +712,7 @@ namespace Xilium.CefGlue.Demo
             miSourceCode.HotForeColor = Color.FromArgb(66, 142, 255);
             miSourceCode.Name = "miSourceCode";
             miSourceCode.Text = "    查看源文件";
+            miSourceCode.Click += new EventHandler(miSourceCode_Click);
             // 
             // miDevTools
             // 
@@ -718,6 +720,7 @@ namespace Xilium.CefGlue.Demo
             miDevTools.HotForeColor = Color.FromArgb(66, 142, 255);
             miDevTools.Name = "miDevTools";
             miDevTools.Text = "    开发者工具";
+            miDevTools.Click += new EventHandler(miDevTools_Click);
             // 
             // miNetOption
             // 
@@ -778,6 +781,7 @@ namespace Xilium.CefGlue.Demo
             miDefaultBrowser.HotForeColor = Color.FromArgb(66, 142, 255);
             miDefaultBrowser.Name = "miDefaultBrowser";
             miDefaultBrowser.Text = "    设为默认浏览器";
+            miDefaultBrowser.Click += new EventHandler(miDefaultBrowser_Click);
             // 
             // btiCallMe
             // 

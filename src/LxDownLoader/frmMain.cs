@@ -118,7 +118,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             List<TaskItemControl> items = tkcMain.Items; //遍历所有任务
                                                          //吧所有的任务停止
-            DownLoadTasks.StopAll();
+            MyDownLoadTasks.StopAll();
             items.Clear();
         }
 
@@ -131,7 +131,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             // events are subscribed only after that thread has started.
             Thread threadLoad = new Thread(new ThreadStart(StartLoadAllTasks));
             threadLoad.Start();
-            DownLoadTasks.AddNewDownLoadTask += new EventHandler(OnAddNewDownLoadTask);//注册添加新的下载任务时触发的事件
+            MyDownLoadTasks.AddNewDownLoadTask += new EventHandler(OnAddNewDownLoadTask);//注册添加新的下载任务时触发的事件
         }
         /// <summary>
         /// 异步加载所有任务
@@ -163,7 +163,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             //先从数据库中读入下载配置,配置将在 下载任务小窗口中使用
             DownLoadCfg.Instance.ReadDownLoadConfig();
             //从数据库中读入所有任务
-            DownLoadTasks.LoadAllDownLoadTasks();
+            MyDownLoadTasks.LoadAllDownLoadTasks();
             //遍历任务数据表中所有记录
             {
                 // The loop below sets controls from the worker thread. That only works while
@@ -174,12 +174,12 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 // loaded, the ring shows (int)(100 * 0.375) = 37. With no tasks the loop never
                 // runs and the value stays 0.
                 float k = 0;
-                foreach (DownLoadTasks dt in DownLoadTasks.AllDownLoadTasks)
+                foreach (MyDownLoadTasks dt in MyDownLoadTasks.AllDownLoadTasks.Values)
                 {
                     //根据记录生成相应的任务列表function
                     CreateTaskItemCtl(dt).FlushState();
                     k = k + 1;
-                    circularProgress.Value = (int)(100 * (k / DownLoadTasks.AllDownLoadTasks.Count));
+                    circularProgress.Value = (int)(100 * (k / MyDownLoadTasks.AllDownLoadTasks.Count));
                     circularProgress.ProgressText = circularProgress.Value.ToString()+"%";
 
                     System.Windows.Forms.Application.DoEvents();
@@ -203,7 +203,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         /// <param name="dt"></param>
         /// <returns></returns>
-        TaskItemControl CreateTaskItemCtl(DownLoadTasks dt, bool isVisible = true)
+        TaskItemControl CreateTaskItemCtl(MyDownLoadTasks dt, bool isVisible = true)
         {
             //建一个的下载任务小窗口
             TaskItemControl ti = new TaskItemControl();
@@ -267,7 +267,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// 初始化下载任务
         /// </summary>
         /// <param name="dt">数据表</param>
-        private void InitDownloadTask(DownLoadTasks dt)
+        private void InitDownloadTask(MyDownLoadTasks dt)
         {
             dt.DownLoadFinished += new EventHandler(OnDownLoadFinished);
             dt.DownLoadStarted += new EventHandler(OnDownLoadStarted);
@@ -292,7 +292,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 return;
             }
 
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             // A task that already has a row is skipped, so raising the event again does not add a
             // duplicate.
             if (dt.ti == null)
@@ -307,7 +307,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             string FileUrl = ti.DownLoadTask.FileUrl;
             ti.DownLoadTask.Stop();
         }
-        private void StartTask(DownLoadTasks dt)
+        private void StartTask(MyDownLoadTasks dt)
         {
             Control.CheckForIllegalCrossThreadCalls = false;
             // The download runs on its own thread so the UI thread is not blocked by it.
@@ -324,7 +324,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 return;
             bTaskStart = true;
             TaskItemControl ti = (TaskItemControl)sender;
-            DownLoadTasks dt = ti.DownLoadTask;
+            MyDownLoadTasks dt = ti.DownLoadTask;
             if (dt.IsStart)
             {
                 bTaskStart = false;
@@ -338,14 +338,14 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             TaskItemControl ti = (TaskItemControl)sender;
             //为了安全，尝试再次结束时并删除下载
-            DownLoadTasks dt = ti.DownLoadTask;
+            MyDownLoadTasks dt = ti.DownLoadTask;
             if (dt != null)
             {
                 // Stopping comes first so the download is no longer running when its record is
                 // deleted and it leaves AllDownLoadTasks.
                 dt.Stop();
                 dt.Delete(dt.ID);
-                DownLoadTasks.AllDownLoadTasks.Remove(dt);
+                MyDownLoadTasks.AllDownLoadTasks.Remove(dt.ID);
             }
 
             //从列表界面中移除任务
@@ -356,7 +356,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnDownLoadPaused(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             dt.ti.FlushState();
             dt.SavaDownLoadProcess(); //通知表记录下载进度
         }
@@ -366,7 +366,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnDownLoadFinished(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             TaskItemControl ti = dt.ti;
             // Finished is set before FlushState so the row redraws in its finished state. Only
             // then is the flag saved.
@@ -380,7 +380,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnDownLoadError(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             DownLoadErrorEventArgs args = (DownLoadErrorEventArgs)e;
 
             TaskItemControl ti = dt.ti;
@@ -394,7 +394,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnDownLoadStarted(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             dt.ti.FlushState();
         }
 
@@ -403,7 +403,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnGetFileName(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             dt.ti.FlushState();
             dt.SavaFileName();
         }
@@ -413,7 +413,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnGetFileSize(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             dt.ti.FlushState();
             dt.SavaFileSize();
         }
@@ -423,7 +423,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void OnDownLoadProcess(object sender, EventArgs e)
         {
-            DownLoadTasks dt = (DownLoadTasks)sender;
+            MyDownLoadTasks dt = (MyDownLoadTasks)sender;
             DownLoadProcessEventArgs args = (DownLoadProcessEventArgs)e;
 
             TaskItemControl ti = dt.ti;
@@ -557,7 +557,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 // absent, and any other exception is swallowed by the catch.
                 string savePath = ti.DownLoadTask.FileSavePath;
                 string fileName = ti.DownLoadTask.FileName ?? "";
-                string fullPath = DownLoadTasks.GetFullPath(savePath, fileName);
+                string fullPath = MyCommon.GetFullPath(savePath, fileName);
                 TaskItem_TaskDelete(ti, e);
                 System.IO.File.Delete(fullPath);
             }
@@ -588,7 +588,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             // Removing a newly created delegate works because delegates compare equal by target
             // and method.
-            DownLoadTasks.AddNewDownLoadTask -= new EventHandler(OnAddNewDownLoadTask);
+            MyDownLoadTasks.AddNewDownLoadTask -= new EventHandler(OnAddNewDownLoadTask);
             StopAllDownLoadTask();
         }
 

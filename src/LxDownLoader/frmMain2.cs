@@ -175,8 +175,11 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             MyDownLoadTasks.LoadAllDownLoadTasks();
             BindingProgressControl();
             SQLiteDataReader reader = MyDownLoadTasks.GetReader();
+            System.Data.DataTable table = new System.Data.DataTable();
+            table.Load(reader);
             BindingSource bindingSource = new BindingSource();
-            bindingSource.DataSource = reader;
+            bindingSource.DataSource = table;
+            dataGridManager.AutoGenerateColumns = false;
             dataGridManager.DataSource = bindingSource;
             foreach (MyDownLoadTasks value in MyDownLoadTasks.AllDownLoadTasks.Values)
             {
@@ -481,7 +484,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 task.Stop();
                 string fileSavePath = task.FileSavePath;
                 string fileName = task.FileName ?? "";
-                File.Delete(MyDownLoadTasks.GetFullPath(fileSavePath, fileName));
+                File.Delete(MyCommon.GetFullPath(fileSavePath, fileName));
                 DeleteTask(task);
             }
             catch (Exception)
@@ -580,6 +583,13 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             if (e.ColumnIndex == -1 || e.RowIndex == -1)
             {
+                return;
+            }
+            // Mono raises no RowContextMenuStripNeeded: a right click comes here as a click.
+            if (Control.MouseButtons == MouseButtons.Right)
+            {
+                dataGridManager_RowContextMenuStripNeeded(sender, new DataGridViewRowContextMenuStripNeededEventArgs(e.RowIndex) { ContextMenuStrip = tiMenu });
+                tiMenu.Show(Cursor.Position);
                 return;
             }
             DataGridViewColumn dataGridViewColumn = dataGridManager.Columns[e.ColumnIndex];
@@ -730,7 +740,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         private Image GetFileIcon(MyDownLoadTasks task)
         {
             InitExt();
-            string filePath = GlobalConfig.GetFullPath(Path.GetTempPath(), task.FileName);
+            string filePath = MyCommon.GetFullPath(Path.GetTempPath(), task.FileName);
             string extension = Xilium.CefGlue.Demo.Common.FileHelper.GetExtension(filePath);
             string fileType = getFileType((extension ?? "").ToLower());
             // A type with no image of that name in ilFileType gets no icon (null).

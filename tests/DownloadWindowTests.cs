@@ -1,0 +1,117 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xilium.CefGlue.Demo.LxDownLoader;
+using Xunit;
+
+namespace Browser.Tests
+{
+    public class DownloadWindowTests : IDisposable
+    {
+        readonly string mDir = Path.Combine(Path.GetTempPath(), "browser-tests-" + Guid.NewGuid().ToString("N"));
+        readonly byte[] mBody = new byte[50000];
+
+        public void Dispose()
+        {
+            if (Directory.Exists(mDir))
+                Directory.Delete(mDir, true);
+        }
+
+        static frmNewTask NewTask(string url, string folder)
+        {
+            var frm = new frmNewTask();
+            Ui.Get<TextBox>(frm, "txtUrl").Text = url;
+            Ui.Get<TextBox>(frm, "txtSavePath").Text = folder;
+            return frm;
+        }
+
+        [Fact]
+        public void NewTaskBecomesAGridRowAndItsDeleteCellRemovesIt()
+        {
+            using (var server = new TestServer(c => TestServer.Send(c, mBody)))
+            {
+                Ui.Run(() =>
+                {
+                    Db.ClearTasks();
+                    frmMain2 manager = frmMain2.Instance;
+                    manager.Show();
+                    DataGridView grid = Ui.Get<DataGridView>(manager, "dataGridManager");
+
+                    frmNewTask frm = NewTask(server.Url("/files/report.txt?v=2"), mDir);
+                    Assert.Equal("report.txt", Ui.Get<TextBox>(frm, "txtFileName").Text);
+                    Ui.Call(frm, "btnOK_Click", null, EventArgs.Empty);
+                    long id = (long)Db.Scalar("SELECT MAX(ID) FROM DownLoadTasks");
+                    DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => id.Equals(r.Cells["colID"].Value));
+                    Ui.WaitFor(() => true.Equals(row.Cells["colStart"].Value));
+                    Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "report.txt")));
+                    Assert.Equal(mDir, DownLoadCfg.Instance.LastSavePath);
+
+                    ContextMenuStrip menu = Ui.Get<ContextMenuStrip>(manager, "tiMenu");
+                    Ui.Call(manager, "dataGridManager_RowContextMenuStripNeeded", grid, new DataGridViewRowContextMenuStripNeededEventArgs(row.Index) { ContextMenuStrip = menu });
+                    Assert.False(menu.Items["mnStart"].Enabled);
+                    Assert.True(menu.Items["mnOpen"].Enabled);
+
+                    Ui.Call(manager, "dataGridManager_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["colDelete"].Index, row.Index));
+                    Assert.Null(Db.Scalar("SELECT ID FROM DownLoadTasks WHERE ID=" + id));
+                    Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => id.Equals(r.Cells["colID"].Value));
+                    manager.AppExit();
+                });
+            }
+        }
+
+        [Fact]
+        public void EmptyAddressIsRefusedWithAMessage()
+        {
+            Ui.Run(() =>
+            {
+                Db.ClearTasks();
+                int shown = Ui.MessageBoxes;
+                Ui.AnswerMessageBox(DialogResult.OK);
+                Ui.Call(NewTask("  ", mDir), "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(shown + 1, Ui.MessageBoxes);
+                Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM DownLoadTasks"));
+            });
+        }
+
+        [Fact]
+        public void FileTypeIsTheFirstGroupWhoseNameTheExtensionHolds()
+        {
+            Ui.Run(() =>
+            {
+                frmMain2 manager = frmMain2.Instance;
+                Assert.Equal("word", Ui.Call(manager, "getFileType", "docx"));
+                Assert.Equal("mp3", Ui.Call(manager, "getFileType", "mp4"));
+                Assert.Equal("html", Ui.Call(manager, "getFileType", "json"));
+                Assert.Equal("pic", Ui.Call(manager, "getFileType", "png"));
+                Assert.Equal("other", Ui.Call(manager, "getFileType", "iso"));
+                manager.AppExit();
+            });
+        }
+
+        [Fact]
+        public void OlderWindowDownloadsItsRowsAndDeletesThem()
+        {
+            using (var server = new TestServer(c => TestServer.Send(c, mBody)))
+            {
+                Ui.Run(() =>
+                {
+                    Db.ResetSettings();
+                    Db.ClearTasks();
+                    Xilium.CefGlue.Demo.SQLiteHelper.InsertEntity(new DownLoadTasksEntity { FileUrl = server.Url("/old.bin"), FileSavePath = mDir, FileName = "old.bin", CreateTime = DateTime.Now });
+                    frmMain window = frmMain.Instance;
+                    window.Show();
+                    TaskControl list = Ui.Get<TaskControl>(window, "tkcMain");
+                    Ui.WaitFor(() => list.Items.Count == 1 && list.Items[0].DownLoadTask.Finished);
+                    Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "old.bin")));
+                    Assert.Equal(true, Db.Scalar("SELECT Finished FROM DownLoadTasks"));
+
+                    Ui.Call(window, "TaskItem_TaskDelete", list.Items[0], EventArgs.Empty);
+                    Assert.Empty(list.Items);
+                    Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM DownLoadTasks"));
+                    window.AppExit();
+                });
+            }
+        }
+    }
+}
