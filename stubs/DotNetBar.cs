@@ -253,7 +253,7 @@ namespace DevComponents.DotNetBar
 
         public Balloon()
         {
-            FormBorderStyle = FormBorderStyle.FixedToolWindow;
+            FormBorderStyle = FormBorderStyle.None;
             ShowInTaskbar = false;
             StartPosition = FormStartPosition.Manual;
             Size = new Size(260, 90);
@@ -275,6 +275,7 @@ namespace DevComponents.DotNetBar
         protected override void OnPaint(PaintEventArgs e)
         {
             base.OnPaint(e);
+            e.Graphics.DrawRectangle(SystemPens.WindowFrame, 0, 0, Width - 1, Height - 1);
             using (Font bold = new Font(Font, FontStyle.Bold))
                 TextRenderer.DrawText(e.Graphics, CaptionText, bold, new Point(8, 8), SystemColors.InfoText);
             TextRenderer.DrawText(e.Graphics, Text, Font, new Rectangle(8, 30, ClientSize.Width - 16, ClientSize.Height - 36), SystemColors.InfoText, TextFormatFlags.WordBreak);

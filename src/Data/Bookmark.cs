@@ -1,7 +1,4 @@
-using System;
-using System.Collections.Generic;
 using System.Data;
-using System.Data.SQLite;
 using System.Windows.Forms;
 using Xilium.CefGlue.Demo;
 

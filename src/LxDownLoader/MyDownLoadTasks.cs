@@ -183,7 +183,8 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             }
             catch (Exception ex)
             {
-                UpdateChromeDownLoad(DownLoadState.Fail, ex.Message);
+                // 停止后的异常（如窗口已关闭）只是停止
+                UpdateChromeDownLoad(mStop ? DownLoadState.Paused : DownLoadState.Fail, ex.Message);
                 return;
             }
             UpdateChromeDownLoad(mStop ? DownLoadState.Paused : DownLoadState.Complate, null);
