@@ -43,6 +43,7 @@ namespace Browser.Tests
                     Ui.Call(frm, "btnOK_Click", null, EventArgs.Empty);
                     long id = (long)Db.Scalar("SELECT MAX(ID) FROM DownLoadTasks");
                     DataGridViewRow row = grid.Rows.Cast<DataGridViewRow>().Single(r => id.Equals(r.Cells["colID"].Value));
+                    Assert.Equal(12, grid.Columns.Count);
                     Ui.WaitFor(() => true.Equals(row.Cells["colStart"].Value));
                     Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "report.txt")));
                     Assert.Equal(mDir, DownLoadCfg.Instance.LastSavePath);
