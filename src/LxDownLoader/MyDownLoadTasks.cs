@@ -46,7 +46,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         public TaskItemControl ti;
 
         private DownLoadTasksEntity mEntity;
-        private bool mStop = false;
+        private volatile bool mStop = false;
 
         private MyDownLoadTasks(DownLoadTasksEntity entity)
         {
