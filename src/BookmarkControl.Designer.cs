@@ -182,6 +182,7 @@ namespace Xilium.CefGlue.Demo {
             this.menu_tvBookMark_ReName.Name = "menu_tvBookMark_ReName";
             this.menu_tvBookMark_ReName.Size = new System.Drawing.Size(136, 22);
             this.menu_tvBookMark_ReName.Text = "重命名";
+            this.menu_tvBookMark_ReName.Click += new System.EventHandler(this.menu_tvBookMark_ReName_Click);
             // 
             // panelBookMarkTop
             // 

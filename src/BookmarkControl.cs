@@ -98,6 +98,10 @@ namespace Xilium.CefGlue.Demo {
 
         }
 
+        private void menu_tvBookMark_ReName_Click(object sender, EventArgs e) {
+            tvBookMark.SelectedNode.BeginEdit();
+        }
+
         private bool IsExist(TreeView tvBookMark, string Label) {
 
             for (int i = 0; i < tvBookMark.Nodes[0].Nodes.Count; i++) {
@@ -113,7 +117,7 @@ namespace Xilium.CefGlue.Demo {
                 TreeNode Del_Node = tvBookMark.SelectedNode;
                 long FatherID = (long)Del_Node.Tag;
                 mBookmark.Delete(FatherID);
-                tvBookMark.Nodes.Remove(Del_Node);
+                Del_Node.Remove();
             }
         }
 

@@ -190,6 +190,7 @@ namespace Xilium.CefGlue.Demo
             this.Controls.Add(this.panelTop);
             this.KeyPreview = true;
             this.StartPosition = FormStartPosition.CenterScreen;
+            this.WindowState = FormWindowState.Maximized;
             this.Text = "示例浏览器";
             this.KeyDown += new KeyEventHandler(this.MainViewImpl_KeyDown);
             this.Load += new EventHandler(this.MainViewImpl_Load);

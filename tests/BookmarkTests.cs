@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using Telviren.App;
 using Xilium.CefGlue.Demo;
@@ -34,7 +35,10 @@ namespace Browser.Tests
                 control.NewFolder();
                 TreeNode folder = tree.SelectedNode;
                 Ui.Call(control, "tvBookMark_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder, "旅行"));
-                Ui.Call(control, "tvBookMark_AfterLabelEdit", tree, new NodeLabelEditEventArgs(folder, "度假"));
+                Ui.Call(control, "menu_tvBookMark_ReName_Click", null, EventArgs.Empty);
+                tree.Controls.OfType<TextBox>().Single().Text = "度假";
+                folder.EndEdit(false);
+                Assert.Equal("度假", folder.Text);
                 Assert.Equal(1L, Db.Scalar("SELECT COUNT(*) FROM Bookmark WHERE IsFolder=1"));
                 Assert.Equal("度假", bookmark.Get((long)folder.Tag).Title);
 
@@ -63,10 +67,8 @@ namespace Browser.Tests
                 Ui.AnswerMessageBox(DialogResult.OK);
                 Ui.Call(control, "menu_tvBookMark_Delete_Click", null, EventArgs.Empty);
                 Assert.Equal(0L, Db.Scalar("SELECT COUNT(*) FROM Bookmark"));
+                Assert.Empty(tree.Nodes[0].Nodes);
                 Ui.Call(control, "btn_lvBookMark_Close_Click", null, EventArgs.Empty);
-                main.btiMN_ZhengLi_Click(null, EventArgs.Empty);
-                Assert.Empty(Ui.Get<TreeView>(BookmarkControl.Instance, "tvBookMark").Nodes[0].Nodes);
-                Ui.Call(BookmarkControl.Instance, "btn_lvBookMark_Close_Click", null, EventArgs.Empty);
             });
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Threading;
 using Xilium.CefGlue.Demo;
@@ -146,6 +147,44 @@ namespace Browser.Tests
                 task.Start();
                 Assert.Null(resumedRange);
                 Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "b.bin")));
+            }
+        }
+
+        [Fact]
+        public void ClosingTheManagerDuringADownloadSavesItsBytesWithoutCallingTheClosedWindow()
+        {
+            var gate = new ManualResetEvent(false);
+            using (var server = new TestServer(c =>
+            {
+                c.Response.ContentLength64 = mBody.Length;
+                c.Response.OutputStream.Write(mBody, 0, 100000);
+                c.Response.OutputStream.Flush();
+                gate.WaitOne(20000);
+                c.Response.OutputStream.Write(mBody, 100000, mBody.Length - 100000);
+            }))
+            {
+                Ui.Run(() =>
+                {
+                    Db.ClearTasks();
+                    SQLiteHelper.InsertEntity(new DownLoadTasksEntity { FileUrl = server.Url("/c.bin"), FileSavePath = mDir, FileName = "c.bin", CreateTime = DateTime.Now });
+                    frmMain2 manager = frmMain2.Instance;
+                    manager.Show();
+                    MyDownLoadTasks task = MyDownLoadTasks.AllDownLoadTasks.Values.Single();
+                    Exception error = null;
+                    var thread = new Thread(() =>
+                    {
+                        try { task.Start(); }
+                        catch (Exception e) { error = e; }
+                    });
+                    thread.Start();
+                    Ui.WaitFor(() => task.DownLoadBytes == 100000);
+                    manager.AppExit();
+                    gate.Set();
+                    Ui.WaitFor(() => !thread.IsAlive);
+                    Assert.Null(error);
+                    Assert.False(task.IsStart || task.HaveBindEvent());
+                    Assert.Equal(new FileInfo(Path.Combine(mDir, "c.bin")).Length, Row(task).DownLoadBytes);
+                });
             }
         }
 

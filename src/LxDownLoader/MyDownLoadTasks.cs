@@ -109,11 +109,16 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             return null;
         }
 
+        /// <summary>
+        /// 只在监听任务的窗口关闭时调用：停止全部任务并解除其事件，下载线程结束时不再调用已关闭的窗口
+        /// </summary>
         public static void StopAll()
         {
             foreach (MyDownLoadTasks task in AllDownLoadTasks.Values)
             {
                 task.Stop();
+                task.DownLoadStarted = task.DownLoadPaused = task.DownLoadFinished = task.DownLoadError = null;
+                task.OnDownLoadProcess = task.OnGetFileSize = task.OnGetFileName = null;
             }
         }
 
