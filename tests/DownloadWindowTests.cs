@@ -62,6 +62,32 @@ namespace Browser.Tests
         }
 
         [Fact]
+        public void EveryRowShowsItsOverlayAndTheGridThenStopsPainting()
+        {
+            Ui.Run(() =>
+            {
+                Db.ClearTasks();
+                foreach (string name in new[] { "a.bin", "b.bin" })
+                    Xilium.CefGlue.Demo.SQLiteHelper.InsertEntity(new DownLoadTasksEntity { FileUrl = "http://127.0.0.1:1/" + name, FileSavePath = mDir, FileName = name, FileSize = 10, DownLoadBytes = 10, Finished = true, CreateTime = DateTime.Now });
+                frmMain2 manager = frmMain2.Instance;
+                DataGridView grid = Ui.Get<DataGridView>(manager, "dataGridManager");
+                int paints = 0;
+                // A grid that keeps painting never lets the message queue empty: it is hidden
+                // after 100 paints, so the test can end.
+                grid.RowPostPaint += (s, e) => { if (++paints == 100) grid.Visible = false; };
+                manager.Show();
+                DateTime settled = DateTime.Now.AddSeconds(1);
+                Ui.WaitFor(() => DateTime.Now > settled);
+                Assert.Equal(2, grid.Controls.OfType<TaskProgressControlEx>().Count(c => c.Visible));
+                paints = 0;
+                DateTime idle = DateTime.Now.AddSeconds(1);
+                Ui.WaitFor(() => DateTime.Now > idle);
+                Assert.Equal(0, paints);
+                manager.AppExit();
+            });
+        }
+
+        [Fact]
         public void EmptyAddressIsRefusedWithAMessage()
         {
             Ui.Run(() =>

@@ -547,6 +547,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 dataGridManager.Controls.Add(taskProgressControlEx);
                 taskProgressControlEx.Size = mProgressControlSize;
                 taskProgressControlEx.BackColor = dataGridManager.RowTemplate.DefaultCellStyle.BackColor;
+                taskProgressControlEx.BringToFront();
             }
             Rectangle cellDisplayRectangle = dataGridManager.GetCellDisplayRectangle(colProgress.Index, rowIndex, false);
             // GetCellDisplayRectangle returns an empty rectangle for a cell that is not shown.
@@ -562,6 +563,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             else if (!taskProgressControlEx.Visible)
             {
                 taskProgressControlEx.Visible = true;
+                taskProgressControlEx.BringToFront();
             }
             if (taskProgressControlEx.Location != cellDisplayRectangle.Location)
             {
@@ -571,7 +573,6 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             {
                 taskProgressControlEx.Width = cellDisplayRectangle.Width;
             }
-            taskProgressControlEx.BringToFront();
         }
 
         private void dataGridManager_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
