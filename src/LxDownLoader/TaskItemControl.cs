@@ -92,7 +92,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             try
             {
-                Process.Start("Explorer.exe", "/select," + MyCommon.GetFullPath(DownLoadTask.FileSavePath, DownLoadTask.FileName));
+                Process.Start("Explorer.exe", "/select,\"" + MyCommon.GetFullPath(DownLoadTask.FileSavePath, DownLoadTask.FileName) + "\"");
             }
             catch (Exception)
             {

@@ -427,7 +427,8 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             if (_task != null)
             {
                 // "/select," makes Explorer open the containing folder with the file highlighted.
-                string arguments = "/select," + MyCommon.GetFullPath(_task.FileSavePath, _task.FileName);
+                // The path is quoted, so a space or backslash in it stays part of the one argument.
+                string arguments = "/select,\"" + MyCommon.GetFullPath(_task.FileSavePath, _task.FileName) + "\"";
                 try
                 {
                     Process.Start("Explorer.exe", arguments);
