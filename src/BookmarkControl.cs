@@ -217,9 +217,12 @@ namespace Xilium.CefGlue.Demo {
             long ID = (long)lvBookMark.SelectedItems[0].Tag;
 
             string Title = e.Label;
-            // Blank or whitespace titles are not written to the store.
+            // Blank or whitespace titles are not written to the store, and the edit is cancelled so
+            // the list keeps the stored title.
             if (!string.IsNullOrWhiteSpace(Title)) {
                 mBookmark.Update("Title", Title, System.Data.DbType.AnsiString, ID);
+            } else {
+                e.CancelEdit = true;
             }
         }
 

@@ -121,9 +121,10 @@ namespace Xilium.CefGlue.Demo
 
             byte[] vRetBuffer = null;
 
-            // Reset on every call, so the code saved for a failed entry comes from its last
-            // attempt, the icon service. A non-OK status that throws nothing also leaves 0.
+            // Reset on every call, so the code and message saved for a failed entry come from its
+            // last attempt, the icon service. A non-OK status that throws nothing also leaves 0.
             mErrorCode = 0;
+            mError = null;
 
             try
             {
@@ -210,11 +211,11 @@ namespace Xilium.CefGlue.Demo
                     int ind1 = s.IndexOf('(');
                     int ind2 = s.IndexOf(')');
                     // A message such as "The remote server returned an error: (404) Not Found."
-                    // yields 404. Without a "(" and ")" pair, mErrorCode stays 0.
+                    // yields 404. Without a "(" and ")" pair around a number, mErrorCode is 0.
                     if (ind2 > ind1)
                     {
                         String vlStr = s.Substring(ind1 + 1, ind2 - ind1 - 1);
-                        mErrorCode = int.Parse(vlStr);
+                        int.TryParse(vlStr, out mErrorCode);
                     }
                 }
             }

@@ -57,16 +57,14 @@ namespace Xilium.CefGlue.Demo
             // Set while the list is rebuilt, so adding rows does not start day propagation.
             if (Loading)
                 return;
-            // Skipped during invert, because otherwise flipping a header row would push its new
-            // state onto its day's rows and undo their own flips.
-            if (bInvert)
-                return;
             //加载日期选中事件
             ListViewItem lvi = e.Item;
 
             // A day header row's check state is copied to every row whose text parses to the same
-            // calendar date, so one click checks or clears that whole day.
-            if ((long)lvi.Tag == ID_Date)
+            // calendar date, so one click checks or clears that whole day. This is skipped during
+            // invert, because otherwise flipping a header row would push its new state onto its
+            // day's rows and undo their own flips.
+            if (!bInvert && (long)lvi.Tag == ID_Date)
             {
                 DateTime ttmp = getDateTime(lvi.Text);
 
@@ -83,7 +81,10 @@ namespace Xilium.CefGlue.Demo
         }
         private DateTime getDateTime(string date)
         {
-            DateTime tmp = Convert.ToDateTime(date);
+            DateTime tmp;
+            // A day header's text is made with this format and the culture's weekday name.
+            if (!DateTime.TryParseExact(date, "yyyy年MM月dd日 dddd", null, System.Globalization.DateTimeStyles.None, out tmp))
+                tmp = Convert.ToDateTime(date);
             tmp = tmp.Date;
             return tmp;
         }

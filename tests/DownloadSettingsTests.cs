@@ -43,7 +43,7 @@ namespace Browser.Tests
         }
 
         [Fact]
-        public void ReadingWithoutRowOneKeepsTheDefaults()
+        public void WithoutRowOneTheDefaultsStayAndTheLastPathIsHeld()
         {
             Db.Clear("DownloadSetting");
             var cfg = (DownLoadCfg)Activator.CreateInstance(typeof(DownLoadCfg), true);
@@ -52,6 +52,8 @@ namespace Browser.Tests
             Assert.True(cfg.AutoOpenManager);
             Assert.False(cfg.QuietTask);
             Assert.Equal("", cfg.LastSavePath);
+            cfg.WriteLastSavePath("/tmp/下载");
+            Assert.Equal("/tmp/下载", cfg.LastSavePath);
         }
     }
 }

@@ -12,6 +12,11 @@ namespace Browser.Tests
         readonly string mDir = Path.Combine(Path.GetTempPath(), "browser-tests-" + Guid.NewGuid().ToString("N"));
         readonly byte[] mBody = new byte[50000];
 
+        public DownloadWindowTests()
+        {
+            Db.ResetSettings();
+        }
+
         public void Dispose()
         {
             if (Directory.Exists(mDir))
@@ -56,6 +61,43 @@ namespace Browser.Tests
                     Ui.Call(manager, "dataGridManager_CellClick", grid, new DataGridViewCellEventArgs(grid.Columns["colDelete"].Index, row.Index));
                     Assert.Null(Db.Scalar("SELECT ID FROM DownLoadTasks WHERE ID=" + id));
                     Assert.DoesNotContain(grid.Rows.Cast<DataGridViewRow>(), r => id.Equals(r.Cells["colID"].Value));
+                    manager.AppExit();
+                });
+            }
+        }
+
+        [Fact]
+        public void RowUpdatesFromTheDownloadThreadGoThroughTheWindowThread()
+        {
+            using (var server = new TestServer(c => TestServer.Send(c, mBody)))
+            {
+                Ui.Run(() =>
+                {
+                    Db.ClearTasks();
+                    Xilium.CefGlue.Demo.SQLiteHelper.InsertEntity(new DownLoadTasksEntity { FileUrl = server.Url("/e.pdf"), FileSavePath = mDir, FileName = "e.pdf", CreateTime = DateTime.Now });
+                    frmMain2 manager = frmMain2.Instance;
+                    manager.Show();
+                    DataGridViewRow row = Ui.Get<DataGridView>(manager, "dataGridManager").Rows[0];
+                    MyDownLoadTasks task = MyDownLoadTasks.AllDownLoadTasks.Values.Single();
+                    Exception error = null;
+                    var thread = new System.Threading.Thread(() =>
+                    {
+                        try { task.Start(); }
+                        catch (Exception e) { error = e; }
+                    });
+                    Control.CheckForIllegalCrossThreadCalls = true;
+                    try
+                    {
+                        thread.Start();
+                        Ui.WaitFor(() => !thread.IsAlive);
+                    }
+                    finally
+                    {
+                        Control.CheckForIllegalCrossThreadCalls = false;
+                    }
+                    Assert.Null(error);
+                    Assert.Equal(true, row.Cells["colStart"].Value);
+                    Assert.NotNull(row.Cells["colIcon"].Value);
                     manager.AppExit();
                 });
             }
@@ -123,13 +165,16 @@ namespace Browser.Tests
             {
                 Ui.Run(() =>
                 {
-                    Db.ResetSettings();
                     Db.ClearTasks();
                     Xilium.CefGlue.Demo.SQLiteHelper.InsertEntity(new DownLoadTasksEntity { FileUrl = server.Url("/old.bin"), FileSavePath = mDir, FileName = "old.bin", CreateTime = DateTime.Now });
                     frmMain window = frmMain.Instance;
+                    var loadThreads = new System.Collections.Generic.List<int>();
+                    Ui.Get<DevComponents.DotNetBar.Controls.CircularProgress>(window, "circularProgress").ValueChanged += (s, e) => loadThreads.Add(Environment.CurrentManagedThreadId);
                     window.Show();
                     TaskControl list = Ui.Get<TaskControl>(window, "tkcMain");
                     Ui.WaitFor(() => list.Items.Count == 1 && list.Items[0].DownLoadTask.Finished);
+                    Assert.Equal(new[] { Environment.CurrentManagedThreadId }, loadThreads.Distinct());
+                    Assert.False(Control.CheckForIllegalCrossThreadCalls);
                     Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "old.bin")));
                     Assert.Equal(true, Db.Scalar("SELECT Finished FROM DownLoadTasks"));
 

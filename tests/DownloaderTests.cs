@@ -19,6 +19,7 @@ namespace Browser.Tests
         public DownloaderTests()
         {
             new Random(7).NextBytes(mBody);
+            Db.ResetSettings();
         }
 
         public void Dispose()
@@ -94,6 +95,51 @@ namespace Browser.Tests
                 Assert.True(finished.WaitOne(20000));
                 Assert.Equal("report.pdf", Row(task).FileName);
                 Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "report.pdf")));
+            }
+        }
+
+        [Fact]
+        public void NewTaskStartsOnlyWhenTheCallerAndTheSettingAllowIt()
+        {
+            int requests = 0;
+            using (var server = new TestServer(c => { Interlocked.Increment(ref requests); Serve(c, mBody); }))
+            {
+                MyDownLoadTasks held = DownLoadService.AddNewTaskToDB(mDir, "held.bin", server.Url("/held.bin"), false);
+                DownLoadCfg.Instance.AutoStartTask = false;
+                MyDownLoadTasks off = DownLoadService.AddNewTaskToDB(mDir, "off.bin", server.Url("/off.bin"));
+                Thread.Sleep(1000);
+                Assert.Equal(0, requests);
+                Assert.False(held.IsStart || off.IsStart);
+            }
+        }
+
+        [Fact]
+        public void FileAddressIsDownloadedToo()
+        {
+            Directory.CreateDirectory(mDir);
+            string source = Path.Combine(mDir, "source.bin");
+            File.WriteAllBytes(source, mBody);
+            var finished = new ManualResetEvent(false);
+            MyDownLoadTasks task = Add(new Uri(source).AbsoluteUri, "copy.bin", t => t.DownLoadFinished += (s, e) => finished.Set());
+            Assert.True(finished.WaitOne(20000));
+            Assert.Equal(mBody, File.ReadAllBytes(Path.Combine(mDir, "copy.bin")));
+            Assert.True(Row(task).Finished);
+        }
+
+        [Fact]
+        public void ClientSendsTheCallersCookiesAndKeepsTheOthers()
+        {
+            string sent = null;
+            using (var server = new TestServer(c => { sent = c.Request.Headers["Cookie"]; Serve(c, mBody); }))
+            {
+                var jar = new CookieContainer();
+                jar.Add(new Uri(server.Url("/")), new Cookie("session", "1"));
+                jar.Add(new Uri("http://other.test/"), new Cookie("other", "2"));
+                var client = new CookieAwareWebClient(jar);
+                client.DownloadData(server.Url("/d.bin"));
+                Assert.Equal("session=1", sent);
+                Assert.Same(jar, client.Cookies);
+                Assert.Equal("other=2", jar.GetCookieHeader(new Uri("http://other.test/")));
             }
         }
 

@@ -76,7 +76,7 @@ namespace Browser.Tests
         }
 
         [Fact]
-        public void CheckingADayHeaderChecksThatDayOnly()
+        public void DayHeaderChecksThatDayOnlyAndInvertFlipsEveryRow()
         {
             Ui.Run(() =>
             {
@@ -91,6 +91,14 @@ namespace Browser.Tests
                 Assert.Equal(new[] { false, false, true, true, true }, Rows(control).Select(item => item.Checked));
                 headers[1].Checked = false;
                 Assert.DoesNotContain(Rows(control), item => item.Checked);
+
+                Control delete = Ui.Get<Control>(control, "btn_lvHistory_DeleteSelect");
+                Ui.Call(control, "btn_lvHistory_SelectInvert_Click", null, EventArgs.Empty);
+                Assert.Equal(7, List(control).CheckedItems.Count);
+                Assert.True(delete.Enabled);
+                Ui.Call(control, "btn_lvHistory_SelectInvert_Click", null, EventArgs.Empty);
+                Assert.Empty(List(control).CheckedItems);
+                Assert.False(delete.Enabled);
             });
         }
 

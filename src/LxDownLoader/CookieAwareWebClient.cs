@@ -35,16 +35,15 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
 
             if (request is HttpWebRequest)
             {
-                // This must run before the container is assigned, because it replaces Cookies with
-                // a new container. Only cookies that match this address carry over.
+                // The cookies that match this address are set to version 0 in the caller's own
+                // container, which then goes with the request.
                 ClearCookiesVersion(address);
                 (request as HttpWebRequest).CookieContainer = this.Cookies;                
+                //启动系统 GZip  
+                (request as HttpWebRequest).AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             }
-            HttpWebRequest HttpWReq = (HttpWebRequest)(request);
-            //启动系统 GZip  
-            HttpWReq.AutomaticDecompression = DecompressionMethods.GZip | DecompressionMethods.Deflate;
             
-            return HttpWReq;
+            return request;
         }
         protected override WebResponse GetWebResponse(WebRequest request)
         {
@@ -60,14 +59,11 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void ClearCookiesVersion(Uri address)
         {
-            CookieContainer cookieContainer = new CookieContainer();
             foreach (Cookie _cookie in this.Cookies.GetCookies(address))
             {
-                // Setting version 0 lets Add accept the cookie, as the summary above says.
+                // GetCookies gives the container's own cookies, so this changes them in place.
                 _cookie.Version = 0;  
-                cookieContainer.Add(_cookie); 
             }
-            this.Cookies = cookieContainer;
         }
     }
     }

@@ -59,6 +59,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             Graphics g = frm.CreateGraphics();
             float dpi = g.DpiX;
             float dpiy = g.DpiY;
+            g.Dispose();
 
             // With a default font of 8.25 at 96 dpi this gives 8.25 * 96 / 100 * 1.06 = 8.3952.
             double sz = SystemFonts.DefaultFont.Size * dpi / 100 * 1.06;
@@ -118,10 +119,11 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// <param name="lsPath"></param>
         public void WriteLastSavePath(string lsPath)
         {
-            // Only this one column is written. The cached entity and the field are then set to
-            // match the database.
+            // Only this one column is written. The cached entity, where a row was read, and the
+            // field are then set to match the database.
             SQLiteHelper.UpdateCol("DownloadSetting", "LastSavePath", lsPath, DbType.AnsiString, 1);
-            m_entity.LastSavePath = lsPath;
+            if (m_entity != null)
+                m_entity.LastSavePath = lsPath;
             LastSavePath = lsPath;
         }
 
@@ -231,18 +233,19 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 , CreateTime = DateTime.Now
             };
 
-            return AddNewTaskToDB(entity);
+            return AddNewTaskToDB(entity, AutoStart);
         }
 
-        public static MyDownLoadTasks AddNewTaskToDB(DownLoadTasksEntity entity)
+        public static MyDownLoadTasks AddNewTaskToDB(DownLoadTasksEntity entity, bool AutoStart = true)
         {
             // The time is stamped here even when the caller already set one.
             entity.CreateTime = DateTime.Now;
             MyDownLoadTasks dt = MyDownLoadTasks.AddNewTaskToDB(entity);
             
-            // Every saved task is started at once on its own thread. The caller gets the task back
-            // without waiting.
-            StartTask(dt);
+            // A saved task is started at once on its own thread when the caller and the auto-start
+            // setting both allow it. The caller gets the task back without waiting.
+            if (AutoStart && DownLoadCfg.Instance.AutoStartTask)
+                StartTask(dt);
             
 
             return dt;

@@ -300,10 +300,10 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
 
             protected override WebRequest GetWebRequest(Uri address)
             {
-                HttpWebRequest request = (HttpWebRequest)base.GetWebRequest(address);
-                if (mFrom > 0)
+                WebRequest request = base.GetWebRequest(address);
+                if (mFrom > 0 && request is HttpWebRequest)
                 {
-                    request.AddRange(mFrom);
+                    ((HttpWebRequest)request).AddRange(mFrom);
                 }
                 return request;
             }

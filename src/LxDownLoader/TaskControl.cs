@@ -17,7 +17,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         }
 
         /// <summary>
-        /// frmMain 在线程池线程上载入任务，行控件仍在界面线程上建立窗口
+        /// 在其他线程上加入时，行控件仍在界面线程上建立窗口
         /// </summary>
         public void AddTask(TaskItemControl ti)
         {

@@ -127,7 +127,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void frmMain_Load(object sender, EventArgs e)
         {
-            // Tasks load on another thread so the form can show before loading ends. New-task
+            // Another thread queues the load so the form can show before loading ends. New-task
             // events are subscribed only after that thread has started.
             Thread threadLoad = new Thread(new ThreadStart(StartLoadAllTasks));
             threadLoad.Start();
@@ -139,10 +139,10 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         private void StartLoadAllTasks() { Invoke(new Action(LoadAllTasksFromDB)); }
         /// <summary>
         /// This overload takes an Action, so the call in StartLoadAllTasks binds here and not to
-        /// Control.Invoke. The delegate's BeginInvoke runs the load on a thread-pool thread, and
-        /// the starting thread returns at once.
+        /// Control.Invoke. BeginInvoke queues the load on the form's UI thread, where the rows are
+        /// made and its message loop draws them, and the starting thread returns at once.
         /// </summary>
-        private void Invoke(Action loadAllTasksFromDB) { loadAllTasksFromDB.BeginInvoke(null, null); }
+        private void Invoke(Action loadAllTasksFromDB) { BeginInvoke(loadAllTasksFromDB); }
 
         /// <summary>
         /// 加载所有列表
@@ -166,9 +166,8 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             MyDownLoadTasks.LoadAllDownLoadTasks();
             //遍历任务数据表中所有记录
             {
-                // The loop below sets controls from the worker thread. That only works while
-                // cross-thread checks are off, and they are turned back on after the progress ring
-                // is hidden.
+                // The loop below runs on the UI thread. Cross-thread checks stay off after it, as
+                // StartTask leaves them, because the tasks it starts report from their own threads.
                 circularProgress.Value = 0;
                 // k is a float so that k / Count is not integer division. With 3 of 8 tasks
                 // loaded, the ring shows (int)(100 * 0.375) = 37. With no tasks the loop never
@@ -196,7 +195,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 circularProgress.IsRunning = false;
             }));
             //置后台线程可访问ＵＩ线程控件开启
-            Control.CheckForIllegalCrossThreadCalls = true;
+            Control.CheckForIllegalCrossThreadCalls = false;
         }
         /// <summary>
         /// 创建列表控件

@@ -714,7 +714,10 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
 
         private void UpdateIcon(MyDownLoadTasks task)
         {
-            ((DataGridViewImageCell)GetRowById(task.ID).Cells[colIcon.Name]).Value = GetFileIcon(task);
+            Invoke(new Action(delegate
+            {
+                ((DataGridViewImageCell)GetRowById(task.ID).Cells[colIcon.Name]).Value = GetFileIcon(task);
+            }));
         }
 
         private void InitExt()
@@ -730,6 +733,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 dicExt.Add("mp3", mp3);
                 dicExt.Add("txt", txt);
                 dicExt.Add("html", html);
+                dicExt.Add("pdf", pdf);
                 dicExt.Add("zip", zip);
                 dicExt.Add("other", other);
             }
