@@ -127,7 +127,7 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 column.Visible = false;
                 colProgress.FillWeight = normalFillWeight;
             }
-            colIcon.Visible = (colFinished.Visible = (colProgress.Visible = (colFolder.Visible = (colStart.Visible = (colDelete.Visible = (colError.Visible = (dataGridManager.Columns["colUrl"].Visible = (dataGridManager.Columns["colDate"].Visible = (dataGridManager.Columns["colStart"].Visible = true)))))))));
+            colIcon.Visible = colFinished.Visible = colProgress.Visible = colFolder.Visible = colStart.Visible = colDelete.Visible = colError.Visible = dataGridManager.Columns["colUrl"].Visible = dataGridManager.Columns["colDate"].Visible = dataGridManager.Columns["colStart"].Visible = true;
             // Fill weights are relative to 72: progress 792, link and date 288 each, error 144,
             // the rest 72.
             colProgress.FillWeight = 11 * normalFillWeight;
@@ -181,10 +181,10 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             bindingSource.DataSource = table;
             dataGridManager.AutoGenerateColumns = false;
             dataGridManager.DataSource = bindingSource;
-            foreach (MyDownLoadTasks value in MyDownLoadTasks.AllDownLoadTasks.Values)
+            foreach (MyDownLoadTasks task in MyDownLoadTasks.AllDownLoadTasks.Values)
             {
-                InitDownloadTask(value);
-                UpdateRowData(value);
+                InitDownloadTask(task);
+                UpdateRowData(task);
             }
         }
 
@@ -195,23 +195,23 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                 return;
             }
             TaskProgressControlEx taskProgressControlEx = null;
-            foreach (MyDownLoadTasks value in MyDownLoadTasks.AllDownLoadTasks.Values)
+            foreach (MyDownLoadTasks task in MyDownLoadTasks.AllDownLoadTasks.Values)
             {
-                if (!dicProgressControl.ContainsKey(value.ID))
+                if (!dicProgressControl.ContainsKey(task.ID))
                 {
-                    taskProgressControlEx = new TaskProgressControlEx(value.ID);
+                    taskProgressControlEx = new TaskProgressControlEx(task.ID);
                     taskProgressControlEx.Visible = false;
-                    dicProgressControl.Add(value.ID, taskProgressControlEx);
+                    dicProgressControl.Add(task.ID, taskProgressControlEx);
                 }
             }
             if (dicProgressControl.Count > 0)
             {
                 dataGridManager.Controls.AddRange(dicProgressControl.Values.ToArray());
             }
-            foreach (TaskProgressControlEx value2 in dicProgressControl.Values)
+            foreach (TaskProgressControlEx progressControl in dicProgressControl.Values)
             {
-                value2.Size = mProgressControlSize;
-                value2.BackColor = dataGridManager.RowTemplate.DefaultCellStyle.BackColor;
+                progressControl.Size = mProgressControlSize;
+                progressControl.BackColor = dataGridManager.RowTemplate.DefaultCellStyle.BackColor;
             }
         }
 
@@ -319,25 +319,22 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
 
         private void OnGetFileName(object sender, EventArgs e)
         {
-            MyDownLoadTasks task = (MyDownLoadTasks)sender;
         }
 
         private void OnGetFileSize(object sender, EventArgs e)
         {
-            MyDownLoadTasks task = (MyDownLoadTasks)sender;
         }
 
         private void OnDownLoadProcess(object sender, EventArgs e)
         {
             MyDownLoadTasks task = (MyDownLoadTasks)sender;
-            DownLoadProcessEventArgs downLoadProcessEventArgs = (DownLoadProcessEventArgs)e;
             UpdateProcessBar(task);
         }
 
         private void btnSetting_Click(object sender, EventArgs e)
         {
-            frmSetting frmSetting = new frmSetting();
-            frmSetting.ShowDialog();
+            frmSetting formSetting = new frmSetting();
+            formSetting.ShowDialog();
         }
 
         private void btnNewTask_Click(object sender, EventArgs e)
@@ -600,35 +597,32 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
             if (dataGridViewColumn.Name == "colStart")
             {
                 DataGridViewRow row = dataGridManager.Rows[e.RowIndex];
-                DataGridViewCheckBoxXCell dataGridViewCheckBoxXCell = (DataGridViewCheckBoxXCell)dataGridManager.CurrentCell;
-                MyDownLoadTasks downLoadTasks = MyDownLoadTasks.GetDownLoadTasks(getRowID(row));
-                if (downLoadTasks != null)
+                MyDownLoadTasks task = MyDownLoadTasks.GetDownLoadTasks(getRowID(row));
+                if (task != null)
                 {
-                    if (downLoadTasks.Finished)
+                    if (task.Finished)
                     {
-                        OpenFile(downLoadTasks);
+                        OpenFile(task);
                     }
-                    else if (downLoadTasks.IsStart)
+                    else if (task.IsStart)
                     {
-                        downLoadTasks.Stop();
+                        task.Stop();
                     }
                     else
                     {
-                        StartTask(downLoadTasks);
+                        StartTask(task);
                     }
                 }
             }
             else if (dataGridViewColumn.Name == "colFolder")
             {
-                DataGridViewRow row2 = dataGridManager.Rows[e.RowIndex];
-                MyDownLoadTasks downLoadTasks2 = MyDownLoadTasks.GetDownLoadTasks(getRowID(row2));
-                OpenFolder(downLoadTasks2);
+                DataGridViewRow row = dataGridManager.Rows[e.RowIndex];
+                OpenFolder(MyDownLoadTasks.GetDownLoadTasks(getRowID(row)));
             }
             else if (dataGridViewColumn.Name == "colDelete")
             {
-                DataGridViewRow row3 = dataGridManager.Rows[e.RowIndex];
-                MyDownLoadTasks downLoadTasks3 = MyDownLoadTasks.GetDownLoadTasks(getRowID(row3));
-                DeleteTask(downLoadTasks3);
+                DataGridViewRow row = dataGridManager.Rows[e.RowIndex];
+                DeleteTask(MyDownLoadTasks.GetDownLoadTasks(getRowID(row)));
             }
         }
 
@@ -765,20 +759,17 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         private string getFileType(string extName)
         {
             InitExt();
-            string result = "other";
             foreach (string key in dicExt.Keys)
             {
-                string[] array = dicExt[key];
-                foreach (string value in array)
+                foreach (string ext in dicExt[key])
                 {
-                    if (extName.Contains(value))
+                    if (extName.Contains(ext))
                     {
-                        result = key;
-                        return result;
+                        return key;
                     }
                 }
             }
-            return result;
+            return "other";
         }
 
         private void UpdateProgressControlState(MyDownLoadTasks task)
@@ -792,14 +783,12 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
                     // 1048576 bytes is one MB. For example, 5242880 downloaded bytes shows as
                     // "5.00 MB". When the size is unknown, the downloaded amount is also shown as
                     // the total.
-                    double num = (double)task.DownLoadBytes / 1048576.0;
-                    double num2 = (task.FileSize > 0) ? ((double)task.FileSize / 1048576.0) : num;
-                    string text = num2.ToString("F2") + " MB";
-                    string text2 = num.ToString("F2") + " MB";
-                    progressControlById.lblDownLoadKB.Text = text2 + "/" + text;
-                    string text3 = task.IsStart ? "正在下载..." : "已暂停";
-                    text3 = (task.Finished ? "已完成" : text3);
-                    progressControlById.lblState.Text = text3;
+                    double downloadedMB = task.DownLoadBytes / 1048576.0;
+                    double totalMB = task.FileSize > 0 ? task.FileSize / 1048576.0 : downloadedMB;
+                    progressControlById.lblDownLoadKB.Text = downloadedMB.ToString("F2") + " MB/" + totalMB.ToString("F2") + " MB";
+                    string state = task.IsStart ? "正在下载..." : "已暂停";
+                    state = task.Finished ? "已完成" : state;
+                    progressControlById.lblState.Text = state;
                     progressControlById.lblFileName.Text = task.FileName;
                 }
             }));
@@ -848,8 +837,8 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private long getRowID(DataGridViewRow row)
         {
-            object obj = row.Cells["colID"].Value;
-            return (obj == null) ? (-1) : ((long)obj);
+            object id = row.Cells["colID"].Value;
+            return id == null ? -1 : (long)id;
         }
 
         /// <summary>
@@ -899,7 +888,6 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
 
         private void colProgress_BeforeCellPaint(object sender, BeforeCellPaintEventArgs e)
         {
-            DataGridViewButtonColumn dataGridViewButtonColumn = (DataGridViewButtonColumn)sender;
         }
 
         /// <summary>
@@ -908,16 +896,15 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         /// </summary>
         private void HideOutRangeProgressControl()
         {
-            int num = dataGridManager.RowCount - 1;
-            if (num >= 0)
+            int lastRow = dataGridManager.RowCount - 1;
+            if (lastRow >= 0)
             {
-                DataGridViewRow dataGridViewRow = dataGridManager.Rows[num];
-                Rectangle cellDisplayRectangle = dataGridManager.GetCellDisplayRectangle(colProgress.Index, num, false);
-                foreach (TaskProgressControlEx value in dicProgressControl.Values)
+                Rectangle cellDisplayRectangle = dataGridManager.GetCellDisplayRectangle(colProgress.Index, lastRow, false);
+                foreach (TaskProgressControlEx progressControl in dicProgressControl.Values)
                 {
-                    if (value.Bottom > cellDisplayRectangle.Bottom && value.Visible)
+                    if (progressControl.Bottom > cellDisplayRectangle.Bottom && progressControl.Visible)
                     {
-                        value.Visible = false;
+                        progressControl.Visible = false;
                     }
                 }
             }
