@@ -49,7 +49,6 @@ namespace Xilium.CefGlue.Demo {
 
             // New folders always go under the root, whatever node is selected.
             TreeNode Root = tvBookMark.Nodes[0];
-            long FatherID = (long)Root.Tag;
 
             TreeNode NewNode = Root.Nodes.Add("新建文件夹");
             NewNode.ImageKey = "folder";
@@ -64,15 +63,15 @@ namespace Xilium.CefGlue.Demo {
 
         private void tvBookMark_AfterLabelEdit(object sender, NodeLabelEditEventArgs e) {
             TreeNode CurrentNode = e.Node;
-            long FatherID = (long)CurrentNode.Tag;
+            long ID = (long)CurrentNode.Tag;
             Telviren.App.BookmarkEntity bk = null;
             // A null Label means the user cancelled the edit. Existing folders keep their name,
             // but a new folder still goes on to be stored.
-            if (e.Label == null && FatherID != m_NewID) { //取消编辑
+            if (e.Label == null && ID != m_NewID) { //取消编辑
                 e.CancelEdit = true;
                 return;
             }
-            if (FatherID == m_NewID) { //新增                
+            if (ID == m_NewID) { //新增                
                 bk = new Telviren.App.BookmarkEntity();
                 bk.IsFolder = true;
                 bk.CreateTime = DateTime.Now;
@@ -92,7 +91,7 @@ namespace Xilium.CefGlue.Demo {
                     e.CancelEdit = true;
                     return;
                 }
-                mBookmark.Update("Title", e.Label, System.Data.DbType.AnsiString, FatherID);
+                mBookmark.Update("Title", e.Label, System.Data.DbType.AnsiString, ID);
             }
 
 
@@ -115,8 +114,7 @@ namespace Xilium.CefGlue.Demo {
         private void menu_tvBookMark_Delete_Click(object sender, EventArgs e) {
             if (MessageBox.Show("确定要删除选定的书签吗？", "", MessageBoxButtons.OKCancel) == System.Windows.Forms.DialogResult.OK) {
                 TreeNode Del_Node = tvBookMark.SelectedNode;
-                long FatherID = (long)Del_Node.Tag;
-                mBookmark.Delete(FatherID);
+                mBookmark.Delete((long)Del_Node.Tag);
                 Del_Node.Remove();
             }
         }
@@ -149,7 +147,7 @@ namespace Xilium.CefGlue.Demo {
                 ListView.SelectedListViewItemCollection LstItems = (ListView.SelectedListViewItemCollection)e.Data.GetData(typeof(ListView.SelectedListViewItemCollection));
                 long NewFatherID = (long)t.Tag;
                 long ID = (long)LstItems[0].Tag;
-                Telviren.App.BookmarkEntity en = (Telviren.App.BookmarkEntity)mBookmark.Get(ID);
+                Telviren.App.BookmarkEntity en = mBookmark.Get(ID);
                 long oldFatherID = en.FatherID;
                 if (oldFatherID != NewFatherID) {
                     e.Effect = DragDropEffects.Move;
@@ -241,7 +239,7 @@ namespace Xilium.CefGlue.Demo {
         private void lvBookMark_MouseDoubleClick(object sender, MouseEventArgs e) {
             if (lvBookMark.SelectedItems.Count > 0) {
                 long ID = (long)lvBookMark.SelectedItems[0].Tag;
-                Telviren.App.BookmarkEntity bk = (Telviren.App.BookmarkEntity)Telviren.App.Bookmark.getInstanceSingle().Get(ID);
+                Telviren.App.BookmarkEntity bk = Telviren.App.Bookmark.getInstanceSingle().Get(ID);
                 MainViewImpl.Instance.NewTab(bk.NetAddr);
             }
         }

@@ -66,12 +66,11 @@ namespace Xilium.CefGlue.Demo
             // day's rows and undo their own flips.
             if (!bInvert && (long)lvi.Tag == ID_Date)
             {
-                DateTime ttmp = getDateTime(lvi.Text);
+                DateTime day = getDateTime(lvi.Text);
 
                 foreach (ListViewItem item in lvHistory.Items)
                 {
-                    DateTime ttmp2 = getDateTime(item.Text);
-                    if (ttmp == ttmp2)
+                    if (getDateTime(item.Text) == day)
                     {
                         item.Checked = lvi.Checked;
                     }
@@ -98,11 +97,10 @@ namespace Xilium.CefGlue.Demo
                 for (int i = dels.Length - 1; i >= 0; i--)
                 {
                     long id = (long)lvHistory.CheckedItems[i].Tag;
-                    dels[i
-                        ] = id;
+                    dels[i] = id;
                     lvHistory.Items.Remove(lvHistory.CheckedItems[i]);
                 }
-                ((History)History.getInstanceSingle()).Delete(dels);
+                History.getInstanceSingle().Delete(dels);
             }
         }
 
@@ -129,21 +127,21 @@ namespace Xilium.CefGlue.Demo
         {
             // The largest possible ID as the starting bound yields the newest page.
             long id = long.MaxValue;
-            List<object> listEntity = ((History)History.getInstanceSingle()).GetNextPage(id);
+            List<object> listEntity = History.getInstanceSingle().GetNextPage(id);
             GetMaxMinID(listEntity);
             LoadHistoryToLV(lvHistory, listEntity);
         }
 
         private void btnPre_Click(object sender, EventArgs e)
         {
-            List<object> listEntity = ((History)History.getInstanceSingle()).GetPrePage(MaxID);
+            List<object> listEntity = History.getInstanceSingle().GetPrePage(MaxID);
             GetMaxMinID(listEntity);
             LoadHistoryToLV(lvHistory, listEntity);
         }
 
         private void btnNext_Click(object sender, EventArgs e)
         {
-            List<object> listEntity = ((History)History.getInstanceSingle()).GetNextPage(MinID);
+            List<object> listEntity = History.getInstanceSingle().GetNextPage(MinID);
             GetMaxMinID(listEntity);
             LoadHistoryToLV(lvHistory, listEntity);
         }
@@ -152,7 +150,7 @@ namespace Xilium.CefGlue.Demo
         {
             // The smallest possible ID as the starting bound yields the oldest page.
             long id = long.MinValue;
-            List<object> listEntity = ((History)History.getInstanceSingle()).GetPrePage(id);
+            List<object> listEntity = History.getInstanceSingle().GetPrePage(id);
             GetMaxMinID(listEntity);
             LoadHistoryToLV(lvHistory, listEntity);
         }
@@ -164,10 +162,8 @@ namespace Xilium.CefGlue.Demo
         {
             if (listEntity.Count > 0)
             {
-                HistoryEntity firstH = (HistoryEntity)listEntity[0];
-                MaxID = firstH.ID;
-                firstH = (HistoryEntity)listEntity[listEntity.Count - 1];
-                MinID = firstH.ID;
+                MaxID = ((HistoryEntity)listEntity[0]).ID;
+                MinID = ((HistoryEntity)listEntity[listEntity.Count - 1]).ID;
             }
         }
         public void LoadHistoryToLV(ListView lvHistory, List<object> listEntity)
@@ -184,10 +180,10 @@ namespace Xilium.CefGlue.Demo
                 timeTmp = he.CreateTime.Date;
                 if (timeTmp != timeLast)
                 {
-                    ListViewItem lvworld = new ListViewItem(timeTmp.Date.ToString("yyyy年MM月dd日 dddd"));
-                    lvworld.Tag = HistoryControl.ID_Date;
-                    lvworld.ForeColor = System.Drawing.Color.Red;
-                    lvHistory.Items.Add(lvworld);
+                    ListViewItem lvDay = new ListViewItem(timeTmp.ToString("yyyy年MM月dd日 dddd"));
+                    lvDay.Tag = ID_Date;
+                    lvDay.ForeColor = System.Drawing.Color.Red;
+                    lvHistory.Items.Add(lvDay);
                     timeLast = timeTmp;
                 }
                 ListViewItem lv = new ListViewItem(he.CreateTime + "");
@@ -198,12 +194,12 @@ namespace Xilium.CefGlue.Demo
                 // cached image. If decoding returns null, nothing is added, and the row's key
                 // finds no image.
                 string key = "k" + he.IconID;
-                Image img1 = ilist.Images[key];
-                if (img1 == null)
+                Image img = ilist.Images[key];
+                if (img == null)
                 {
-                    img1 = MyCommon.BytesToImage(he.FavIcon);
-                    if (img1 != null)
-                        ilist.Images.Add(key, img1);
+                    img = MyCommon.BytesToImage(he.FavIcon);
+                    if (img != null)
+                        ilist.Images.Add(key, img);
                 }
                 lv.ImageKey = key;
                 lv.Tag = he.ID;
@@ -215,7 +211,7 @@ namespace Xilium.CefGlue.Demo
         {
             if (MessageBox.Show("确定要清空历史记录么？", "确认", MessageBoxButtons.OKCancel) == DialogResult.OK)
             {
-                ((History)History.getInstanceSingle()).Clear();
+                History.getInstanceSingle().Clear();
                 lvHistory.Items.Clear();
             }
         }
@@ -228,7 +224,7 @@ namespace Xilium.CefGlue.Demo
                 // Header rows are not pages, so double-clicking them does nothing.
                 if (id == ID_Date)
                     return;
-                HistoryEntity ht = (HistoryEntity)((History)History.getInstanceSingle()).Get(id);
+                HistoryEntity ht = History.getInstanceSingle().Get(id);
                 MainViewImpl.Instance.NewTab(ht.NetAddr);
             }
         }
