@@ -53,27 +53,27 @@ namespace Xilium.CefGlue.Demo
                     // more work.
                     if (!mStop)
                     {
-                        String vDomian = null;
+                        String vWwwPrefix = null;
                         KeyValuePair<long, String> vItem = vList.ElementAt(i);
                         if (vItem.Value.StartsWith("www."))
                         {
-                            vDomian = "";
+                            vWwwPrefix = "";
                         }
                         else
                         {
-                            vDomian = "www.";
+                            vWwwPrefix = "www.";
                         }
 
-                        String vUri = "http://" + vDomian + vItem.Value + "/favicon.ico";
+                        String vUri = "http://" + vWwwPrefix + vItem.Value + "/favicon.ico";
                         byte[] vBytes = DoGetImage(vUri);
                         if (vBytes == null)
                         {
-                            vUri = "http://" + vDomian + vItem.Value + "/favicon.png";
+                            vUri = "http://" + vWwwPrefix + vItem.Value + "/favicon.png";
                             vBytes = DoGetImage(vUri);
                         }
                         if (vBytes == null)
                         {
-                            vUri = "http://www.getfavicon.org/get.pl?url=http://" + vDomian + vItem.Value;
+                            vUri = "http://www.getfavicon.org/get.pl?url=http://" + vWwwPrefix + vItem.Value;
                             vBytes = DoGetImage(vUri);
                         }
                         if (vBytes != null)
@@ -156,8 +156,7 @@ namespace Xilium.CefGlue.Demo
                 }
                 else
                 {
-                    String typestr = "x-icon";
-                    vRequest.ContentType = "image/" + typestr; 
+                    vRequest.ContentType = "image/x-icon";
                 }
 
                 vHttpWebResponse = (HttpWebResponse)vRequest.GetResponse();

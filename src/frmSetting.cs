@@ -187,17 +187,17 @@ namespace Xilium.CefGlue.Demo
         /// </summary>
         private void miDefaultBrowser_Click(object sender, EventArgs e)
         {
-            string tempPath = System.Windows.Forms.Application.ExecutablePath;
-            string softWareName = "http\\shell\\open\\command";
+            string exePath = System.Windows.Forms.Application.ExecutablePath;
+            string commandKey = "http\\shell\\open\\command";
             string ddeexec = "http\\shell\\open\\ddeexec\\Application";
             Microsoft.Win32.RegistryKey key = null;
             try
             {
-                key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(softWareName, true);
+                key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(commandKey, true);
                 if (key != null)
                 {
                     // Sets the key's default value, for example to "C:\App\b.exe" -- "%1".
-                    key.SetValue("", "\"" + tempPath + "\" -- \"%1\"");
+                    key.SetValue("", "\"" + exePath + "\" -- \"%1\"");
                     key.Close();
                     // The ddeexec key is only updated when the command key existed.
                     key = Microsoft.Win32.Registry.ClassesRoot.OpenSubKey(ddeexec, true);
@@ -205,7 +205,7 @@ namespace Xilium.CefGlue.Demo
                     {
                         // Stores the executable name without its extension, for example "b" for
                         // "C:\App\b.exe".
-                        key.SetValue("", Path.GetFileNameWithoutExtension(tempPath));
+                        key.SetValue("", Path.GetFileNameWithoutExtension(exePath));
                         key.Close();
                     }
                 }
@@ -233,7 +233,6 @@ namespace Xilium.CefGlue.Demo
 
         private void OpenToUser()
         {
-            string filepath = MyCommon.GetFullPath(System.Windows.Forms.Application.StartupPath, "UserPage.html");
             MainViewImpl.Instance.NewTab("http://m.browser.example/index.html");
         }
 

@@ -58,7 +58,6 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         {
             Graphics g = frm.CreateGraphics();
             float dpi = g.DpiX;
-            float dpiy = g.DpiY;
             g.Dispose();
 
             // With a default font of 8.25 at 96 dpi this gives 8.25 * 96 / 100 * 1.06 = 8.3952.

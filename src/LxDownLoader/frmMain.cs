@@ -303,7 +303,6 @@ namespace Xilium.CefGlue.Demo.LxDownLoader
         private void TaskItem_TaskStop(object sender, EventArgs e)
         {
             TaskItemControl ti = (TaskItemControl)sender;
-            string FileUrl = ti.DownLoadTask.FileUrl;
             ti.DownLoadTask.Stop();
         }
         private void StartTask(MyDownLoadTasks dt)
